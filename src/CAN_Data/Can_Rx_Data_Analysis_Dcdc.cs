@@ -1,6 +1,5 @@
 using UDS_CAN_UpperComputer.CAN_Driver;
 using System.Windows.Forms;
-using UDS_CAN_UpperComputer.Communication_Managent;
 
 namespace UDS_CAN_UpperComputer.CAN_Data
 {

@@ -2,7 +2,6 @@ using System;
 using UDS_CAN_UpperComputer.CAN_Driver;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
-using UDS_CAN_UpperComputer.Communication_Managent;
 using static UDS_CAN_UpperComputer.UDS_Ota_Master.Uds_Ota_Master_Manage;
 
 namespace UDS_CAN_UpperComputer.CAN_Data

@@ -185,6 +185,8 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
 
                         if (Can_Revice_Data(ref rxDataBuf, ref rxID) == 1)
                         {
+                            Form1.form1.Invoke((Action)(() => //在窗口线程处理
+                            {
                             //接收指定函数
                             CanDataAnalysis.CanData_Analysis_Process_Function(ref rxDataBuf, ref rxID);
                             if (rxID == 0x797)
@@ -192,7 +194,7 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
 
                                 Uds_Ota_Master_Manage.Uds_Ota_Master_CanRx_Data_Analysis_Process_Function(ref rxDataBuf, ref rxID);
                             }
-
+                            }));
 
                         }
                     }

@@ -606,8 +606,8 @@ namespace UDS_CAN_UpperComputer.CAN_Data
 
 
             Form1.form1.D_Arm_GridView.Rows[9].Cells["Arm_Column_Value_1"].Value   = m_ArmCanSignalRxMessageId_0x001.CcRegister_adc.ToString("F2");                         //CC电阻采样值
-            Form1.form1.D_Arm_GridView.Rows[10].Cells["Arm_Column_Value_1"].Value  = m_ArmCanSignalRxMessageId_0x001.CpVoltage_Gear.ToString("F2");                           //CP电压挡位
-            Form1.form1.D_Arm_GridView.Rows[11].Cells["Arm_Column_Value_1"].Value  = m_ArmCanSignalRxMessageId_0x001.CpVoltage_Estimates.ToString("F2");                       //CP采样电压
+            Form1.form1.D_Arm_GridView.Rows[11].Cells["Arm_Column_Value_1"].Value  = m_ArmCanSignalRxMessageId_0x001.CpVoltage_Gear.ToString("F2");                           //CP电压挡位
+            Form1.form1.D_Arm_GridView.Rows[10].Cells["Arm_Column_Value_1"].Value  = m_ArmCanSignalRxMessageId_0x001.CpVoltage_Estimates.ToString("F2");                       //CP采样电压
             Form1.form1.D_Arm_GridView.Rows[12].Cells["Arm_Column_Value_1"].Value  = m_ArmCanSignalRxMessageId_0x001.Rectifier_Mode_AcMaxCrrent.ToString("F2");                 //充电最大电流
             Form1.form1.D_Arm_GridView.Rows[13].Cells["Arm_Column_Value_1"].Value  = m_ArmCanSignalRxMessageId_0x001.Inversion_Mode_AcMaxCrrent.ToString("F2");                 //逆变最大电流
             Form1.form1.D_Arm_GridView.Rows[14].Cells["Arm_Column_Value_1"].Value  = m_ArmFaultCodeCanSignalRxMessageId_0x002.Elock_adValue.ToString("F2");                      //电子锁采样值
