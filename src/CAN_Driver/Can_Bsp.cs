@@ -121,9 +121,13 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
             vic.Filter = 1;                                     // 只接受标准帧
             vic.Mode = 0;                                       // 正常工作模式
             //VCI_InitCAN 函数主要是对 CAN 参数进行设置，必须先对设备进行初始化，否则设备将无法正常工作。
-            VCI_InitCAN(m_devtype, m_devind, m_canind, ref vic);
             //通知设备开始工作，打开好设备，设置好设备的工作模式后，就可以通知设备开始工作了，只有在设备开始工作之后，才能进行数据的收发。
-            VCI_StartCAN(m_devtype, m_devind, m_canind);
+            if ((VCI_InitCAN(m_devtype, m_devind, m_canind, ref vic) != 1) || (VCI_StartCAN(m_devtype, m_devind, m_canind) != 1))
+            {
+                Can_Closed_Device_Function();
+                MessageBox.Show("打开设备失败,请检查设备类型和设备索引号是否正确", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return 0;
+            }
             return 1;
         }
 
@@ -161,9 +165,13 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
             vic.Filter = 1;                                     // 只接受标准帧
             vic.Mode = 0;                                       // 正常工作模式
             //VCI_InitCAN 函数主要是对 CAN 参数进行设置，必须先对设备进行初始化，否则设备将无法正常工作。
-            VCI_InitCAN(m_devtype, m_devind, m_canind, ref vic);
             //通知设备开始工作，打开好设备，设置好设备的工作模式后，就可以通知设备开始工作了，只有在设备开始工作之后，才能进行数据的收发。
-            VCI_StartCAN(m_devtype, m_devind, m_canind);
+            if ((VCI_InitCAN(m_devtype, m_devind, m_canind, ref vic) != 1) || (VCI_StartCAN(m_devtype, m_devind, m_canind) != 1))
+            {
+                Can_Closed_Device_Function();
+                MessageBox.Show("打开设备失败,请检查设备类型和设备索引号是否正确", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return 0;
+            }
             return 1;
         }
 
@@ -240,7 +248,7 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
         {
             //清楚标志位之后能收到OBC返回
 
-            if ((rxID == 0x797) && (!Uds_Rx_Can_Success_Flag))
+            if (Uds_Rx_Can_Success_Flag)
             {
 
                 for (int i = 0; i < 8; i++)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using UDS_CAN_UpperComputer.CAN_Driver;
 using UDS_CAN_UpperComputer.UDS_Ota_Master;
 using Xunit;
 
@@ -80,8 +81,12 @@ namespace UDS_CAN_UpperComputer.Tests
                 });
 
                 Assert.Equal("787#021003AAAAAAAAAA", peer.Next());
+                Can_Bsp.Uds_CanRevice_ClearFlag_Function();
                 peer.Send("797#0650030000000000");
                 Assert.Equal("787#021002AAAAAAAAAA", peer.Next());
+                byte[] reply = new byte[8];
+                Assert.True(Can_Bsp.Uds_Ret_CanReviceData_Function(ref reply));
+                Assert.Equal("0650030000000000", Hex(reply));
                 peer.Send("797#0650020000000000");
                 Assert.Equal("787#100B340044080000", peer.Next());
                 peer.Send("797#3000000000000000");
