@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using UDS_CAN_UpperComputer.CAN_Driver;
 using static System.Windows.Forms.DataFormats;
@@ -278,11 +279,21 @@ namespace UDS_CAN_UpperComputer.UDS_Ota_Master
                 else if (Uds_36Service_FlowControl_Revice_Flag == true)
                 {
 
+                    byte Uds_FC_BlockCnt = 0;//本次流控已发CF数
                     while (UdsMultiframeCnt < 73)
                     {
+                        if (Uds_FC_BlockCnt > 0)
+                        {
+                            Thread.Sleep(Rx_Data[2] > 0x7F ? 1 : Rx_Data[2]);//STmin：0x00-0x7F毫秒，0xF1-0xF9微秒
+                        }
                         UDS_Conmmunication_36Service_CF(ref UDSMessageData, ref UdsMultiframeCnt);
                         Can_Bsp.Can_Send_Data(ref UDSMessageData, ref UdsRequestPhysicalID, ref UdsRequestPhysicaLength);
                         UdsMultiframeCnt++;
+                        Uds_FC_BlockCnt++;
+                        if ((Rx_Data[1] != 0) && (Uds_FC_BlockCnt == Rx_Data[1]) && (UdsMultiframeCnt < 73))
+                        {
+                            return;//BS块大小已发完，等待下一个流控帧
+                        }
                     }
                     UdsMultiframeCnt = 0;
                 }

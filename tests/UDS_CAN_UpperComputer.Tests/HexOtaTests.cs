@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using UDS_CAN_UpperComputer.CAN_Driver;
@@ -96,11 +97,24 @@ namespace UDS_CAN_UpperComputer.Tests
                 {
                     byte[] data = flash.Skip((block - 1) * 512).Take(512).ToArray();
                     Assert.Equal("787#120236" + block.ToString("X2") + Hex(data.Take(4)), peer.Next());
-                    peer.Send("797#3000000000000000");
+                    //第2块：流控 BS=0x20 STmin=10ms，每32帧等下一个流控
+                    string fc = block == 1 ? "797#3000000000000000" : "797#30200A0000000000";
+                    peer.Send(fc);
+                    Stopwatch burst = new Stopwatch();
                     for (int n = 0; n < 73; n++)
                     {
+                        if (block == 2 && n % 32 == 0 && n > 0)
+                        {
+                            Assert.True(burst.ElapsedMilliseconds >= 31 * 10);
+                            Assert.Null(peer.Next(300));
+                            peer.Send(fc);
+                        }
                         string payload = n < 72 ? Hex(data.Skip(4 + n * 7).Take(7)) : Hex(data.Skip(508)) + "AAAAAA";
                         Assert.Equal("787#2" + ((n + 1) & 0x0F).ToString("X") + payload, peer.Next());
+                        if (n % 32 == 0)
+                        {
+                            burst.Restart();
+                        }
                     }
                     peer.Send("797#0276" + block.ToString("X2") + "0000000000");
                 }
