@@ -67,13 +67,16 @@ namespace UDS_CAN_UpperComputer.Tests
         {
             Form1 f = Ui.Form;
             DataGridView g = f.D_Arm_GridView;
-            Rx(0x01, 0, 0x31, 0, 0, 0x52, 65, 66, 67);
+            Rx(0x01, 0, 0x31, 0x29, 0, 0x52, 65, 66, 67);
             Rx(0x01, 1, 40, 41, 42, 43, 44, 45, 46);
             Rx(0x01, 2, 0x85, 0x01, 0x2C, 90, 3, 16, 10);
             Ui.Do(() =>
             {
                 Assert.Equal("正向开机", Cell(g, 0, "Arm_Column_Value_1"));
                 Assert.Equal("充电中", Cell(g, 1, "Arm_Column_Value_1"));
+                Assert.Equal("正向开机", Cell(g, 2, "Arm_Column_Value_1"));
+                Assert.Equal("正向软起", Cell(g, 3, "Arm_Column_Value_1"));
+                Assert.Equal("闭合", Cell(g, 4, "Arm_Column_Value_1"));
                 Assert.Equal("运行", Cell(g, 7, "Arm_Column_Value_1"));
                 Assert.Equal("充电运行", Cell(g, 8, "Arm_Column_Value_1"));
                 Assert.Equal("300.00", Cell(g, 9, "Arm_Column_Value_1"));

@@ -421,7 +421,7 @@ namespace UDS_CAN_UpperComputer.CAN_Data
             }
             else if (m_ArmCanSignalRxMessageId_0x001.PFC_Sinal_Status == 1)
             {
-                Form1.form1.D_Arm_GridView.Rows[2].Cells["Arm_Column_Value_1"].Value = "正向关机";
+                Form1.form1.D_Arm_GridView.Rows[2].Cells["Arm_Column_Value_1"].Value = "正向开机";
 
             }
             else if (m_ArmCanSignalRxMessageId_0x001.PFC_Sinal_Status == 2)
@@ -474,7 +474,7 @@ namespace UDS_CAN_UpperComputer.CAN_Data
                 Form1.form1.D_Arm_GridView.Rows[3].Cells["Arm_Column_Value_1"].Value = "逆向故障保护";
             }
 
-            if ((m_ArmCanSignalRxMessageId_0x001.PFC_Switch_Status >> 3) == 0)
+            if (m_ArmCanSignalRxMessageId_0x001.PFC_Switch_Status == 0)
             {
                 Form1.form1.D_Arm_GridView.Rows[4].Cells["Arm_Column_Value_1"].Value = "断开";
             }
@@ -802,7 +802,7 @@ namespace UDS_CAN_UpperComputer.CAN_Data
                 m_ObcCanSignalRxMessageId_0x206.OBCDebugACVolL2     = (ushort)((rx_Data[0] << 8) + rx_Data[1]);          //交流电压L2
                 m_ObcCanSignalRxMessageId_0x206.OBCDebugACVolL3     = (ushort)((rx_Data[3] << 8) + rx_Data[2]);          //交流电压L3
                 m_ObcCanSignalRxMessageId_0x206.OBCDebugACCurL2     = (ushort)((rx_Data[5] << 8) + rx_Data[4]);          //交流电流L2         
-                m_ObcCanSignalRxMessageId_0x206.OBCDebugACVolL2     = (ushort)((rx_Data[7] << 8) + rx_Data[6]);
+                m_ObcCanSignalRxMessageId_0x206.OBCDebugACCurL3     = (ushort)((rx_Data[7] << 8) + rx_Data[6]);          //交流电流L3
 
             }
 
@@ -849,8 +849,8 @@ namespace UDS_CAN_UpperComputer.CAN_Data
                     m_ArmCanSignalRxMessageId_0x001.DCDC_Sinal_Status = (byte)((rx_Data[1] & 0b_0000_1111) >> 0);       //DCDC信号
                     m_ArmCanSignalRxMessageId_0x001.DCDC_Run_Status = (byte)((rx_Data[1] & 0b_1111_0000) >> 4);        //DCDC运行状态
                     m_ArmCanSignalRxMessageId_0x001.PFC_Sinal_Status = (byte)((rx_Data[2] & 0b_0000_0111) >> 0);       //PFC信号
-                    m_ArmCanSignalRxMessageId_0x001.PFC_Run_Status = (byte)((rx_Data[2] & 0b_0000_1000) >> 3);        //PFC运行状态
-                    m_ArmCanSignalRxMessageId_0x001.PFC_Switch_Status = (byte)((rx_Data[2] & 0b_1111_0000) >> 4);     //PFC继电状态
+                    m_ArmCanSignalRxMessageId_0x001.PFC_Run_Status = (byte)((rx_Data[2] & 0b_1111_0000) >> 4);        //PFC运行状态
+                    m_ArmCanSignalRxMessageId_0x001.PFC_Switch_Status = (byte)((rx_Data[2] & 0b_0000_1000) >> 3);     //PFC继电状态
                     m_ArmCanSignalRxMessageId_0x001.CLLC_Sinal_Status = (byte)((rx_Data[3] & 0b_0000_1111) >> 0);     //CLLC信号
                     m_ArmCanSignalRxMessageId_0x001.CLLC_Run_Status = (byte)((rx_Data[3] & 0b_1111_0000) >> 4);       //CLLC运行状态
                     m_ArmCanSignalRxMessageId_0x001.Arm_Power_Status = rx_Data[4];                                    //Arm充电状态
