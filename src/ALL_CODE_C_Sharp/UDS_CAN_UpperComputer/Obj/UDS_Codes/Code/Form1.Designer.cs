@@ -673,7 +673,7 @@ namespace UDS_CAN_UpperComputer
             this.F_Clear_CanLog.ButtonColorTop = System.Drawing.Color.DarkGray;
             this.F_Clear_CanLog.FocusColor = System.Drawing.Color.Gray;
             this.F_Clear_CanLog.ForeColor = System.Drawing.Color.DarkGray;
-            this.F_Clear_CanLog.Location = new System.Drawing.Point(10, 578);
+            this.F_Clear_CanLog.Location = new System.Drawing.Point(10, 285);
             this.F_Clear_CanLog.Name = "F_Clear_CanLog";
             this.F_Clear_CanLog.PulseColor = System.Drawing.Color.DimGray;
             this.F_Clear_CanLog.PulseSpeed = 0.5F;
@@ -690,7 +690,7 @@ namespace UDS_CAN_UpperComputer
             this.F_Switch_CanLog.ButtonColorTop = System.Drawing.Color.Cyan;
             this.F_Switch_CanLog.FocusColor = System.Drawing.Color.Cyan;
             this.F_Switch_CanLog.ForeColor = System.Drawing.Color.Cyan;
-            this.F_Switch_CanLog.Location = new System.Drawing.Point(350, 578);
+            this.F_Switch_CanLog.Location = new System.Drawing.Point(350, 285);
             this.F_Switch_CanLog.Name = "F_Switch_CanLog";
             this.F_Switch_CanLog.PulseColor = System.Drawing.Color.Cyan;
             this.F_Switch_CanLog.PulseSpeed = 0.5F;
@@ -710,7 +710,7 @@ namespace UDS_CAN_UpperComputer
             this.F_Text_CanLog.Name = "F_Text_CanLog";
             this.F_Text_CanLog.ReadOnly = true;
             this.F_Text_CanLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.F_Text_CanLog.Size = new System.Drawing.Size(384, 296);
+            this.F_Text_CanLog.Size = new System.Drawing.Size(384, 240);
             this.F_Text_CanLog.TabIndex = 17;
             // 
             // Group_Ac_Set

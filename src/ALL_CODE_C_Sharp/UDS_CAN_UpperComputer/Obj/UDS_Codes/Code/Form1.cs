@@ -64,7 +64,10 @@ namespace UDS_CAN_UpperComputer
             stringFormat.Alignment = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
 
-            g.DrawString(tabPage.Text, tabFont, brush, tabRectangle, new StringFormat(stringFormat));
+            g.DrawString(tabPage.Text, tabFont, brush, tabRectangle, stringFormat);
+            brush.Dispose();
+            tabFont.Dispose();
+            stringFormat.Dispose();
         }
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -301,7 +304,7 @@ namespace UDS_CAN_UpperComputer
                 B_Uds_Ota_Master_Start.ButtonColorTop = Color.Crimson;
                 B_Uds_Ota_Master_Start.PulseColor = Color.Red;
                 B_Uds_Import_HexFile.Enabled = false;
-                B_Uds_StartUpgrade.Enabled = true;
+                B_Uds_StartUpgrade.Enabled = false;
                 B_CanOpenStatus.Enabled = true;
             }
 
@@ -331,6 +334,14 @@ namespace UDS_CAN_UpperComputer
                     f_Canalyst_II_OpenStatus = 2;
 
                 }
+                else//重开失败：设备已关闭，回到关闭状态
+                {
+                    Uds_Ota_Master_Button_Status_Function(false);
+                    B_OpenCanAnalyzer.Enabled = true;
+                    f_Canalyst_II_OpenStatus = 0;
+                    enable = false;
+                    Can_Bsp_rx_data_thread_.Can_Rxthread_Switch(ref enable);
+                }
             }
             else if (f_Canalyst_II_OpenStatus == 2)
             {
@@ -340,6 +351,7 @@ namespace UDS_CAN_UpperComputer
                 B_OpenCanAnalyzer.Enabled = true; ;
                 B_CanOpenStatus.Enabled = true; ;
                 f_Canalyst_II_OpenStatus = 0;
+                enable = false;
                 Can_Bsp_rx_data_thread_.Can_Rxthread_Switch(ref enable);
                 Set_Vcu_And_Bms_Enable_Switch_Status_Function(false);
             }
