@@ -255,7 +255,6 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
                 {
                     Tx_Data[i] = Uds_RxData_Buf[i];
                 }
-                Uds_Rx_Can_Success_Flag = true;
             }
             return Uds_Rx_Can_Success_Flag;
         }
