@@ -407,11 +407,10 @@ namespace UDS_CAN_UpperComputer
             Uds_Ota_Master_Manage.Uds_Ota_Master_Start_Process_Function();
             /* 请求预编程会话 */
             byte[] Tx_Buffer_Data = new byte[8];//UDS Master 发送数据
-            byte[] Rx_Buffer_Data = new byte[8];//UDS Slave 响应数据
-            uint Tx_ID = (uint)0x787;
+            uint Tx_ID = Uds_Ota_Master_Manage.UdsRequestPhysicalID;
             byte Tx_Data_Length = 8;
-            Uds_Ota_Master_Manage.UDS_Conmmunication_10Service_Requestd(ref Rx_Buffer_Data, (byte)0x03);
-            CAN_Driver.Can_Bsp.Can_Send_Data(ref Rx_Buffer_Data, ref Tx_ID, ref Tx_Data_Length);
+            Uds_Ota_Master_Manage.UDS_Conmmunication_10Service_Requestd(ref Tx_Buffer_Data, (byte)0x03);
+            CAN_Driver.Can_Bsp.Can_Send_Data(ref Tx_Buffer_Data, ref Tx_ID, ref Tx_Data_Length);
         }
  
         public void F_Text_CanLog_SafeAppendText(string text)

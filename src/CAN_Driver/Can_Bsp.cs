@@ -52,7 +52,7 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
         static extern uint VCI_FindUsbDevice2(ref VCI_BOARD_INFO pInfo);
         #endregion
         //USB CAN定义
-        static uint m_devtype = 4;              //USB CAN分析仪  0为其余的分析仪类型
+        static uint m_devtype = DEV_USBCAN2;    //USB CAN分析仪  0为其余的分析仪类型
         static uint m_bOpen = 0;                //是否打开USBCAN
         static uint m_devind = 0;              //indnum
         static uint m_canind = 0;              //第几路CAN，通道号
@@ -89,7 +89,6 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
         //打开设备
         public static int Can_Open_Device_Function()
         {
-            VCI_BOARD_INFO[] pInfo1 = new VCI_BOARD_INFO[50];//定义结构数组
             VCI_INIT_CONFIG vic;
 
 
@@ -133,7 +132,6 @@ namespace UDS_CAN_UpperComputer.CAN_Driver
 
         public static int Uds_Ota_Can_Open_Device_Function()
         {
-            VCI_BOARD_INFO[] pInfo1 = new VCI_BOARD_INFO[50];//定义结构数组
             VCI_INIT_CONFIG vic;
 
 

@@ -259,7 +259,6 @@ namespace UDS_CAN_UpperComputer.UDS_Ota_Master
         //处理函数
         public static void Uds_Ota_Master_CanRx_Data_Analysis_Process_Function(ref byte[] Rx_Data, ref uint Rx_Id)
         {
-            byte[] UDSBackupMessageData = new byte[8];
             byte[] UDSMessageData = new byte[8];           //Uds 并发块任务帧
           
 
